@@ -145,9 +145,8 @@ namespace Wallpaper_Switcher.NET
         {
             try
             {
-                // Notepad resolves the relative name against the current working directory, which
-                // may not be the program's folder.
-                System.Diagnostics.Process.Start("notepad.exe", "readme.txt");
+                // The readme lies beside the program, whatever the current working directory.
+                System.Diagnostics.Process.Start("notepad.exe", "\"" + System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "readme.txt") + "\"");
             }
             catch (Exception)
             {

@@ -107,10 +107,10 @@ namespace Wallpaper_Switcher.NET
                 // ever shown.
                 imageListBox.SelectedIndex = -1;
                 // Setting -1 first forces SelectedIndexChanged to fire even when the random pick
-                // equals the current index. With zero items, Next(0, 0) returns 0, and assigning
-                // index 0 to an empty list box throws here, before SetBackground can catch
-                // anything.
-                imageListBox.SelectedIndex = rand.Next(0, imageListBox.Items.Count);
+                // equals the current index. With zero items the index stays -1, and SetBackground
+                // reports that no wallpaper is selected.
+                if(imageListBox.Items.Count > 0)
+                    imageListBox.SelectedIndex = rand.Next(0, imageListBox.Items.Count);
                 SetBackground();
             }
             else if(settings.changePerDay)
@@ -451,8 +451,7 @@ namespace Wallpaper_Switcher.NET
                 settings.startWithWindows = false;
 
                 RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-                // DeleteValue without the throwOnMissing flag throws if the value is absent.
-                rk.DeleteValue("WallpaperSwitcher.NET");
+                rk.DeleteValue("WallpaperSwitcher.NET", false);
             }
 
             settings.Save();
@@ -517,11 +516,14 @@ namespace Wallpaper_Switcher.NET
                 // midnight, or on the first tick after startup on a later day.
                 if(settings.currentDay < DateTime.Today)
                 {
-                    imageListBox.SelectedIndex = rand.Next(0, imageListBox.Items.Count);
-                    SetBackground();
-
+                    // The day is stamped before the change, so ticks while an error message is
+                    // open do not change (or report) again.
                     settings.currentDay = DateTime.Today;
                     settings.Save();
+
+                    if(imageListBox.Items.Count > 0)
+                        imageListBox.SelectedIndex = rand.Next(0, imageListBox.Items.Count);
+                    SetBackground();
                 }
             }
             else if(minuteRadioButton.Checked)
@@ -531,13 +533,16 @@ namespace Wallpaper_Switcher.NET
                 // interval uses the control's current value, editing it takes effect immediately.
                 if(settings.minuteInterval.AddMinutes((double)minuteNumericUpDown.Value) <= DateTime.Now)
                 {
-                    // An empty list throws here. The tick handler has no catch around it.
-                    imageListBox.SelectedIndex = rand.Next(0, imageListBox.Items.Count);
-                    SetBackground();
-
-                    // The timestamp resets only after a change, so ticks in between do nothing.
+                    // The timestamp resets at each change, so ticks in between do nothing, nor do
+                    // ticks while an error message is open.
                     settings.minuteInterval = DateTime.Now;
                     settings.Save();
+
+                    // With an empty list the index stays as it is, and SetBackground reports that
+                    // no wallpaper is selected.
+                    if(imageListBox.Items.Count > 0)
+                        imageListBox.SelectedIndex = rand.Next(0, imageListBox.Items.Count);
+                    SetBackground();
                 }
             }
         }
