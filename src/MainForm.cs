@@ -403,8 +403,6 @@ namespace Wallpaper_Switcher.NET
         {
             // Get a copy of the selected indices. (Copy because shifting indices from removal)
             int[] selectedIndices = new int[imageListBox.SelectedIndices.Count];
-            // The indices are copied first because each RemoveAt shifts the positions of the items
-            // after it.
             int index = 0;
             foreach(int indice in imageListBox.SelectedIndices)
             {
@@ -415,16 +413,13 @@ namespace Wallpaper_Switcher.NET
             // Go backwards cause we can only remove form buttom up.
             for(index = selectedIndices.Length - 1; index >= 0; index--)
             {
-                if(selectedIndices.Length > -1)
-                {
-                    // Removing from the highest index down leaves the lower indices that are still
-                    // pending valid. All three lists are removed at the same index so they stay
-                    // aligned.
-                    settings.filePaths.RemoveAt(selectedIndices[index]);
-                    filePaths.RemoveAt(selectedIndices[index]);
-                    imageListBox.Items.RemoveAt(selectedIndices[index]);
-                    settings.Save();
-                }
+                // Removing from the highest index down leaves the lower indices that are still
+                // pending valid. All three lists are removed at the same index so they stay
+                // aligned.
+                settings.filePaths.RemoveAt(selectedIndices[index]);
+                filePaths.RemoveAt(selectedIndices[index]);
+                imageListBox.Items.RemoveAt(selectedIndices[index]);
+                settings.Save();
             }
         }
 
