@@ -439,7 +439,7 @@ namespace Wallpaper_Switcher.NET
                 // The Run entry stores the path of the entry assembly, so Windows launches this
                 // executable at logon.
                 RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-                rk.SetValue("WallpaperSwitcher.NET", System.Reflection.Assembly.GetEntryAssembly().Location);
+                rk.SetValue("WallpaperSwitcher.NET", Assembly.GetEntryAssembly().Location);
             }
             else
             {
