@@ -669,9 +669,7 @@ namespace Wallpaper_Switcher.NET
         /// <param name="e">Event arguments associated with this event.</param>
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            About ab = new About();
-            ab.ShowDialog();
-            ab = null;
+            new About().ShowDialog();
         }
     }
 }
