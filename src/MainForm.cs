@@ -240,11 +240,11 @@ namespace Wallpaper_Switcher.NET
                         continue;
 
                     // The extension is taken from the last dot in the full path, dot included. For
-                    // example, "C:\a\b.jpg" gives ".jpg".
+                    // example, "C:\a\b.JPG" gives ".JPG", which matches ".jpg" in any letter case.
                     string fileExtension = filePath.Substring(filePath.LastIndexOf("."));
 
                     // Check the file extension to make sure we only add valid image files.
-                    if(".jpg .bmp .png .gif".IndexOf(fileExtension) > -1)
+                    if(Array.IndexOf(new[] { ".jpg", ".bmp", ".png", ".gif" }, fileExtension.ToLowerInvariant()) > -1)
                     {
                         this.filePaths.Add(filePath);
                         settings.filePaths.Add(filePath);

@@ -38,7 +38,8 @@ namespace Wallpaper_Switcher.NET.Tests
         [Fact]
         public void AddDirectoryAddsTheImagesAtTheTopOfTheFolderOnce()
         {
-            string[] files = Images("a.jpg", "b.bmp", "c.png", "d.gif", "e.txt", "f");
+            // Camera files often have upper-case extensions; ".g" is only a part of ".gif".
+            string[] files = Images("a.jpg", "b.bmp", "c.png", "d.gif", "e.JPG", "f.txt", "g", "h.g");
             string folder = Path.GetDirectoryName(files[0]);
             Directory.CreateDirectory(Path.Combine(folder, "sub"));
             File.Copy(files[0], Path.Combine(folder, "sub", "g.jpg"));
@@ -48,8 +49,8 @@ namespace Wallpaper_Switcher.NET.Tests
                 Call(form, "PopulateListBox", folder);
                 Call(form, "PopulateListBox", folder);
 
-                Assert.Equal(files.Take(4), Settings.filePaths.Cast<string>().OrderBy(path => path));
-                Assert.Equal(4, Find<ListBox>(form, "imageListBox").Items.Count);
+                Assert.Equal(files.Take(5), Settings.filePaths.Cast<string>().OrderBy(path => path));
+                Assert.Equal(5, Find<ListBox>(form, "imageListBox").Items.Count);
             });
         }
 
