@@ -271,7 +271,21 @@ namespace Wallpaper_Switcher.NET
                 // filePaths is indexed with the list box index, which relies on both lists having
                 // the same order.
                 if(File.Exists(filePaths[imageListBox.SelectedIndex]))
-                    previewPictureBox.Image = Image.FromFile(filePaths[imageListBox.SelectedIndex]);
+                {
+                    // The previous preview is disposed once replaced, which releases its file. A
+                    // file that is not a readable image gets no preview; SetBackground reports it.
+                    Image previousImage = previewPictureBox.Image;
+                    try
+                    {
+                        previewPictureBox.Image = Image.FromFile(filePaths[imageListBox.SelectedIndex]);
+                    }
+                    catch(Exception)
+                    {
+                        previewPictureBox.Image = null;
+                    }
+                    if(previousImage != null)
+                        previousImage.Dispose();
+                }
                 else
                 {
                     MessageBox.Show("File appears to no longer exist.  Removing from cycle.", "Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -307,10 +321,11 @@ namespace Wallpaper_Switcher.NET
                 // The source image is re-saved as a BMP under the local application data folder,
                 // and that copy is what gets applied, so every change overwrites the same file. An
                 // empty list or a SelectedIndex of -1 makes this indexer throw
-                // ArgumentOutOfRangeException, which the catch below reports as "no wallpaper
-                // selected".
-                Bitmap newBmp = new Bitmap(filePaths[imageListBox.SelectedIndex]);
-                newBmp.Save(appTemp, ImageFormat.Bmp);
+                // ArgumentOutOfRangeException, which the first catch below reports as "no wallpaper
+                // selected". A file that is gone or is not a readable image makes the Bitmap
+                // constructor throw, which the last catch reports.
+                using(Bitmap newBmp = new Bitmap(filePaths[imageListBox.SelectedIndex]))
+                    newBmp.Save(appTemp, ImageFormat.Bmp);
 
                 RegistryKey key = Registry.CurrentUser.OpenSubKey("Control Panel\\Desktop", true);
 
@@ -330,6 +345,7 @@ namespace Wallpaper_Switcher.NET
                     key.SetValue(@"WallpaperStyle", "1");
                     key.SetValue(@"TileWallpaper", "1");
                 }
+                key.Close();
 
                 // Apply desktop configuration.
                 SystemParametersInfo(SPI_SETDESKWALLPAPER, 0, appTemp,
@@ -338,6 +354,10 @@ namespace Wallpaper_Switcher.NET
             catch(ArgumentOutOfRangeException ex)
             {
                 MessageBox.Show(ex.Message + "\r\n\r\nThis basically means there is no wallpaper selected to change to.  Please add a directory that contains images to select from.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            catch(Exception ex)
+            {
+                MessageBox.Show(ex.Message + "\r\n\r\nThe wallpaper could not be changed.  The selected image may have been moved or deleted, or may not be a readable image.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 

@@ -36,6 +36,26 @@ namespace Wallpaper_Switcher.NET.Tests
         }
 
         [Fact]
+        public void AnImageThatIsNotReadableGetsNoPreviewAndReportsAnErrorOnChange()
+        {
+            string image = Images("a.jpg")[0];
+            File.WriteAllText(image, "not an image");
+            Restore(image);
+
+            string output = Stdout(() => Start(form =>
+            {
+                Open(form);
+                Find<ListBox>(form, "imageListBox").SelectedIndex = 0;
+                Assert.Null(Find<PictureBox>(form, "previewPictureBox").Image);
+                Find<Button>(form, "changeNowButton").PerformClick();
+            }));
+
+            Assert.Equal(new[] { "Error" }, Alerts);
+            Assert.DoesNotContain("SystemParametersInfo", output);
+            Assert.False(File.Exists(WallpaperPath));
+        }
+
+        [Fact]
         public void ALostImageIsDroppedFromTheListThePathsAndTheSettingsWhenSelected()
         {
             string image = Images("a.jpg")[0];
