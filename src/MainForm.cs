@@ -458,15 +458,15 @@ namespace Wallpaper_Switcher.NET
 
                 // The Run entry stores the path of the entry assembly, so Windows launches this
                 // executable at logon.
-                RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-                rk.SetValue("WallpaperSwitcher.NET", Assembly.GetEntryAssembly().Location);
+                using(RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true))
+                    rk.SetValue("WallpaperSwitcher.NET", Assembly.GetEntryAssembly().Location);
             }
             else
             {
                 settings.startWithWindows = false;
 
-                RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-                rk.DeleteValue("WallpaperSwitcher.NET", false);
+                using(RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true))
+                    rk.DeleteValue("WallpaperSwitcher.NET", false);
             }
 
             settings.Save();
